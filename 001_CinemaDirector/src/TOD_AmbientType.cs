@@ -1,0 +1,4 @@
+/// <summary>
+/// Unity stores enum fields as integers, so reordering members changes saved settings.
+/// </summary>
+public enum TOD_AmbientType { None,Color,Gradient,Spherical }

@@ -1,0 +1,4 @@
+/// <summary>
+/// Auto is value 0, so it is the default for new fields.
+/// </summary>
+public enum TOD_ColorSpaceType { Auto,Linear,Gamma }

@@ -1,0 +1,4 @@
+/// <summary>
+/// OppositeToSun is value 0, so it is the default for new fields.
+/// </summary>
+public enum TOD_MoonPositionType { OppositeToSun,Realistic }

@@ -1,0 +1,4 @@
+/// <summary>
+/// Declaration order fixes the stored values, so keep Low, Medium, High in place.
+/// </summary>
+public enum TOD_StarQualityType { Low,Medium,High }

@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+	[Serializable]
+	public class outoflevel : MonoBehaviour
+	{
+		/// <summary>
+		/// Only writes a log entry when something enters the trigger.
+		/// </summary>
+		public virtual void  OnTriggerEnter (Collider hsv2)
+		{
+			Debug.Log ("poo");
+		}
+}
