@@ -1,0 +1,9 @@
+namespace CinemaDirector
+{
+    /// <summary>
+    /// One state recorded by IRevertable.CacheState, to be restored later.
+    /// </summary>
+    public class RevertInfo
+    {
+    }
+}

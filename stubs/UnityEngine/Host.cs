@@ -1,0 +1,101 @@
+// Host side of the Unity stand-in, for the example and the tests: runs a frame as the engine's
+// player loop does (Awake, Start, FixedUpdate, Update, coroutines, LateUpdate, OnGUI), feeds the
+// frame's input and switches the scene that was asked for.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine.SceneManagement;
+
+namespace UnityEngine
+{
+    public static class Host
+    {
+        internal const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        internal static bool inFrame;
+        static readonly List<Routine> routines = new List<Routine>();
+
+        class Routine
+        {
+            public MonoBehaviour owner;
+            public IEnumerator body;
+            public float at;
+        }
+
+        public static void Touch(TouchPhase phase, Vector2 position) => Input.touches.Add(new Touch { phase = phase, position = position });
+        public static void Key(KeyCode key) => Input.keys.Add(key);
+
+        /// <summary>Empties the scene and the input, and sets the clock back to zero.</summary>
+        public static void Reset()
+        {
+            SceneManager.pending = "";
+            SwitchScene();
+            Input.touches.Clear();
+            Input.keys.Clear();
+            Time.time = 0;
+            Time.frameCount = 0;
+        }
+
+        public static void Frame(float deltaTime)
+        {
+            inFrame = true;
+            Time.deltaTime = deltaTime;
+            Time.time += deltaTime;
+            Time.frameCount++;
+            var behaviours = SceneManager.objects.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
+            foreach (var b in behaviours.Where(b => !b.awoken && b && b.gameObject.activeInHierarchy))
+            {
+                b.awoken = true;
+                Call(b, "Awake");
+            }
+            foreach (var b in behaviours.Where(b => !b.started && Live(b)))
+            {
+                b.started = true;
+                Call(b, "Start");
+            }
+            Each(behaviours, "FixedUpdate");
+            Each(behaviours, "Update");
+            foreach (var routine in routines.ToList().Where(r => !r.owner || Time.time >= r.at)) Step(routine);
+            Each(behaviours, "LateUpdate");
+            Each(behaviours, "OnGUI");
+            Input.touches.Clear();
+            Input.keys.Clear();
+            inFrame = false;
+            if (SceneManager.pending != null) SwitchScene();
+        }
+
+        internal static void Run(MonoBehaviour owner, IEnumerator body)
+        {
+            var routine = new Routine { owner = owner, body = body };
+            routines.Add(routine);
+            Step(routine);
+        }
+
+        internal static void SwitchScene()
+        {
+            foreach (var g in SceneManager.objects.ToList()) g.Remove();
+            routines.Clear();
+            SceneManager.active = SceneManager.pending;
+            SceneManager.pending = null;
+        }
+
+        static void Step(Routine routine)
+        {
+            if (routine.owner && routine.body.MoveNext())
+                routine.at = Time.time + ((routine.body.Current as WaitForSeconds)?.seconds ?? 0);
+            else
+                routines.Remove(routine);
+        }
+
+        static bool Live(MonoBehaviour b) => b && b.enabled && b.gameObject.activeInHierarchy;
+
+        static void Each(List<MonoBehaviour> behaviours, string message)
+        {
+            foreach (var b in behaviours.Where(b => b.started && Live(b))) Call(b, message);
+        }
+
+        static void Call(MonoBehaviour b, string message) =>
+            b.GetType().GetMethod(message, Flags, Type.EmptyTypes)?.Invoke(b, BindingFlags.DoNotWrapExceptions, null, null, null);
+    }
+}
