@@ -16,9 +16,9 @@ public class Dodjaroo : MonoBehaviour
     /// </summary>
     public virtual void  Awake () 
     {
-        bestDodjarooTime = PlayerPrefs.GetFloat("DodjarooTotal"+Selectgamemode.trackselected+carselect.CarName, 600);
-        bestDodjarooCheckpointOne = PlayerPrefs.GetFloat("DodjarooSector1"+Selectgamemode.trackselected+carselect.CarName, 600);
-        bestDodjarooCheckpointTwo = PlayerPrefs.GetFloat("DodjarooSector2"+Selectgamemode.trackselected+carselect.CarName, 600);
+        bestDodjarooTime = PlayerPrefs.GetFloat("Dodjaroo"+Selectgamemode.trackselected+"Total"+carselect.CarName, 600);
+        bestDodjarooCheckpointOne = PlayerPrefs.GetFloat("Dodjaroo"+Selectgamemode.trackselected+"Sector1"+carselect.CarName, 600);
+        bestDodjarooCheckpointTwo = PlayerPrefs.GetFloat("Dodjaroo"+Selectgamemode.trackselected+"Sector2"+carselect.CarName, 600);
     }
 	public virtual void  Update () 
     {

@@ -118,18 +118,18 @@ public class changecamera : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Keys are mode, then "Sector1", "Sector2" or "Total", then track, then car. The same pattern
+	/// Keys are mode, then track, then "Sector1", "Sector2" or "Total", then car. The same pattern
 	/// must be used wherever these times are read.
 	/// </summary>
 	public void  SaveTime (){
 		
 		
 		
-			PlayerPrefs.SetFloat(Selectgamemode.gamemode + "Sector1" + Selectgamemode.trackselected + carselect.CarName, timer.bestCheckpointOne);
+			PlayerPrefs.SetFloat(Selectgamemode.gamemode + Selectgamemode.trackselected + "Sector1" + carselect.CarName, timer.bestCheckpointOne);
 		
-			PlayerPrefs.SetFloat(Selectgamemode.gamemode + "Sector2" + Selectgamemode.trackselected + carselect.CarName, timer.bestCheckpointTwo);
+			PlayerPrefs.SetFloat(Selectgamemode.gamemode + Selectgamemode.trackselected + "Sector2" + carselect.CarName, timer.bestCheckpointTwo);
 		
-			PlayerPrefs.SetFloat(Selectgamemode.gamemode + "Total" + Selectgamemode.trackselected + carselect.CarName, timer.bestTime);
+			PlayerPrefs.SetFloat(Selectgamemode.gamemode + Selectgamemode.trackselected + "Total" + carselect.CarName, timer.bestTime);
 		
 			PlayerPrefs.Save();
 		

@@ -57,11 +57,11 @@ public virtual void ChangeLights()
 }
 public virtual void SaveTime()
 {
-// Keys are built as mode, sector name, track, then car. Each write stores the timer's current
+// Keys are built as mode, track, sector name, then car. Each write stores the timer's current
 // bests.
-PlayerPrefs.SetFloat(Selectgamemode.gamemode+"Sector1"+Selectgamemode.trackselected+carselect.CarName,(timer.bestCheckpointOne));
-PlayerPrefs.SetFloat(Selectgamemode.gamemode+"Sector2"+Selectgamemode.trackselected+carselect.CarName,(timer.bestCheckpointTwo));
-PlayerPrefs.SetFloat(Selectgamemode.gamemode+"Total"+Selectgamemode.trackselected+carselect.CarName,(timer.bestTime));
+PlayerPrefs.SetFloat(Selectgamemode.gamemode+Selectgamemode.trackselected+"Sector1"+carselect.CarName,(timer.bestCheckpointOne));
+PlayerPrefs.SetFloat(Selectgamemode.gamemode+Selectgamemode.trackselected+"Sector2"+carselect.CarName,(timer.bestCheckpointTwo));
+PlayerPrefs.SetFloat(Selectgamemode.gamemode+Selectgamemode.trackselected+"Total"+carselect.CarName,(timer.bestTime));
 PlayerPrefs.Save();
 }
 public virtual void Changecam()
