@@ -11,7 +11,7 @@ public class CarTests : SceneTest
     public void HeadlightTapTogglesTheLightAndGlow()
     {
         var lamp = new GameObject("car").AddComponent<Light>();
-        var lights = Wire<headlights>(lamp.gameObject);
+        var lights = Host.Add<headlights>(lamp.gameObject);
         Frame();
         Tap(lights.headlighttexture);
         Assert.Equal((2f, 1f, .5f, .5f), (lamp.intensity, Glow(lights.BodyMaterial), Glow(lights.dashboard), Glow(lights.needles)));
@@ -42,9 +42,9 @@ public class CarTests : SceneTest
         PlayerPrefs.SetInt("daylightsavings", 1);
         var sky = new GameObject("sky").AddComponent<TOD_Sky>();
         sky.World.UTC = 10;
-        Wire<setgametime>();
-        Wire<setdaylightsavings>();
-        var lights = Wire<setheadlights>();
+        Host.Add<setgametime>();
+        Host.Add<setdaylightsavings>();
+        var lights = Host.Add<setheadlights>();
         Frame();
         Assert.Equal((18f, 11f, 1f, 1f), (sky.Cycle.Hour, sky.World.UTC, lights.headlight.intensity, Glow(lights.headlights)));
         foreach (var (hour, on) in new[] { (17.5f, 0f), (7f, 0f), (6.9f, 1f) })
@@ -61,7 +61,7 @@ public class CarTests : SceneTest
         setassists Assists(bool tilt, int sa, int tc, bool abs)
         {
             (selectassists.Tilt, selectassists.SA, selectassists.TC, selectassists.ABS) = (tilt, sa, tc, abs);
-            var assists = Wire<setassists>();
+            var assists = Host.Add<setassists>();
             var car = new GameObject("car").AddComponent<VPVehicleController>();
             car.gameObject.AddComponent<VPStandardInput>().throttleAndBrakeMode = VPStandardInput.ThrottleAndBrakeMode.Separate;
             (car.steeringAids.helpMode, car.steeringAids.limitMode) = (SteeringAids.HelpMode.On, SteeringAids.LimitMode.On);
@@ -96,7 +96,7 @@ public class CarTests : SceneTest
         view.AddComponent<qualitycontrol>();
         view.AddComponent<cullingdistances>();
         view.AddComponent<CameraSortSetup>();
-        var shadows = Wire<Shadowswitch>();
+        var shadows = Host.Add<Shadowswitch>();
         Frame();
         Assert.Equal((LightShadows.Hard, ShadowQuality.All, false, false), (shadows.sun.shadows, QualitySettings.shadows, rays.enabled, fxaa.enabled));
         Assert.Equal((500f, 0f, TransparencySortMode.Orthographic), (camera.layerCullDistances[11], camera.layerCullDistances[10], camera.transparencySortMode));
@@ -133,7 +133,7 @@ public class CarTests : SceneTest
         var log = new StringWriter();
         var console = Console.Out;
         Console.SetOut(log);
-        Cross(Wire<outoflevel>().gameObject);
+        Cross(Host.Add<outoflevel>().gameObject);
         Console.SetOut(console);
         Assert.Equal("poo", log.ToString().Trim());
         var parent = new GameObject("parent").transform;

@@ -11,7 +11,7 @@ public class MenuTests : SceneTest
         Screen.SetResolution(1000, 800, true);
         PlayerPrefs.SetInt("qualitylevel", 2);
         PlayerPrefs.SetInt("definitionlevel", 1);
-        var title = Wire<GameSettings>();
+        var title = Host.Add<GameSettings>();
         Frame();
         var keys = new[] { "defaultwidth", "defaultheight", "Shadowstate", "FXAAstate", "carselectnumber", "crowns", "daylightsavings" };
         Assert.Equal(new[] { 1000, 800, 1, 1, 1, 100, 0 }, keys.Select(k => PlayerPrefs.GetInt(k)));
@@ -30,7 +30,7 @@ public class MenuTests : SceneTest
     public void TitleKeepsCrownsAbove100()
     {
         PlayerPrefs.SetInt("crowns", 150);
-        Wire<GameSettings>();
+        Host.Add<GameSettings>();
         Frame();
         Assert.Equal(150, PlayerPrefs.GetInt("crowns"));
     }
@@ -39,7 +39,7 @@ public class MenuTests : SceneTest
     public void ModeSelectShowsTracksAndLocksPhillipIslandBelow50()
     {
         PlayerPrefs.SetInt("crowns", 49);
-        var menu = Wire<Selectgamemode>();
+        var menu = Host.Add<Selectgamemode>();
         Frame();
         Assert.Equal(("49", true), (menu.crownstext.text, menu.phillipislandlock.activeSelf));
         menu.LoadEnduro();
@@ -57,15 +57,15 @@ public class MenuTests : SceneTest
     public void ModeSelectOpensPhillipIslandFrom50AndLeaves()
     {
         PlayerPrefs.SetInt("crowns", 50);
-        var menu = Wire<Selectgamemode>();
+        var menu = Host.Add<Selectgamemode>();
         Frame();
         Assert.False(menu.phillipislandlock.activeSelf);
         menu.LoadDodjaroo();
         menu.Selectphillipisland();
         Assert.Equal(("carselect", "phillipisland"), (Scene, Selectgamemode.trackselected));
-        Wire<Selectgamemode>().LoadExit();
+        Host.Add<Selectgamemode>().LoadExit();
         Assert.Equal("title", Scene);
-        Wire<Selectgamemode>().LoadOptions();
+        Host.Add<Selectgamemode>().LoadOptions();
         Assert.Equal("options", Scene);
     }
 
@@ -76,7 +76,7 @@ public class MenuTests : SceneTest
         PlayerPrefs.SetInt("defaultheight", 600);
         PlayerPrefs.SetInt("Shadowstate", 0);
         QualitySettings.SetQualityLevel(0, true);
-        var o = Wire<Options>();
+        var o = Host.Add<Options>();
         foreach (var select in new[] { o.Qualityselect, o.Definitionselect, o.Shadowselect, o.FXAAselect, o.daylightsavingsselect }) select.AddComponent<Image>();
         Frame();
         var displays = new[] { o.Qualitydisplay, o.Resolutiondisplay, o.Shadowdisplay, o.FXAAdisplay, o.daylightsavingsdisplay };
@@ -107,7 +107,7 @@ public class MenuTests : SceneTest
     {
         PlayerPrefs.SetInt("crowns", 100);
         PlayerPrefs.SetInt("carselectnumber", 7);
-        var select = Wire<carselect>();
+        var select = Host.Add<carselect>();
         select.loadspot.position = new Vector3(1, 2, 3);
         Frame();
         var shown = GameObject.FindGameObjectsWithTag("Car").Single();
@@ -127,8 +127,8 @@ public class MenuTests : SceneTest
     public void CarSelectStopsAtTheEndsAndLeaves()
     {
         PlayerPrefs.SetInt("carselectnumber", 18);
-        var select = Wire<carselect>();
-        var exit = Wire<exitcarselect>();
+        var select = Host.Add<carselect>();
+        var exit = Host.Add<exitcarselect>();
         Frame();
         Tap(select.rightbutton);
         Tap(exit.exit);
@@ -136,7 +136,7 @@ public class MenuTests : SceneTest
         Tap(exit.exit, TouchPhase.Ended);
         Assert.Equal(("gamemode", 18, "fordfgx"), (Scene, PlayerPrefs.GetInt("carselectnumber"), PlayerPrefs.GetString("carselect")));
         PlayerPrefs.SetInt("carselectnumber", 1);
-        select = Wire<carselect>();
+        select = Host.Add<carselect>();
         Frame();
         Tap(select.leftbutton);
         Tap(select.garage);
@@ -165,7 +165,7 @@ public class MenuTests : SceneTest
     {
         PlayerPrefs.SetInt("crowns", 100);
         PlayerPrefs.SetInt("carselectnumber", 1);
-        var garage = Wire<carselectGarage>();
+        var garage = Host.Add<carselectGarage>();
         Frame();
         Assert.Equal(("cortinagarage(Clone)", 0, 1), (GameObject.FindGameObjectWithTag("Car").name, Tagged("Tarp"), Tagged("Headlight")));
         garage.LeftButton();
@@ -187,7 +187,7 @@ public class MenuTests : SceneTest
         Assert.Equal(300, PlayerPrefs.GetInt("crowns"));
         PlayerPrefs.SetInt("carselectnumber", 1);
         new GameObject().AddComponent<Unlockintercepter>();
-        var select = Wire<carselect>();
+        var select = Host.Add<carselect>();
         Frame();
         Tap(select.leftbutton);
         Assert.Equal(("interceptor", 0), (carselect.CarName, PlayerPrefs.GetInt("carsunlocked")));

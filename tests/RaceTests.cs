@@ -9,11 +9,11 @@ public class RaceTests : SceneTest
     [Fact]
     public void RaceSpawnsTheCarAndTimesCleanAndUncleanLaps()
     {
-        var loader = Wire<carloader>();
+        var loader = Host.Add<carloader>();
         loader.spawnspot.transform.position = new Vector3(5, 0, 5);
         var lapText = new GameObject("LapTime").AddComponent<GUIText>();
         lapText.gameObject.AddComponent<Laptimer>();
-        var reset = Wire<wheelreset>();
+        var reset = Host.Add<wheelreset>();
         reset.cleanlapcolour = lapText;
         var lap = Race();
         lap.cleanlapcolour = lapText;
@@ -42,7 +42,7 @@ public class RaceTests : SceneTest
         PlayerPrefs.SetFloat("QualifierTotalcortina", 30);
         PlayerPrefs.SetFloat("QualifierSector1cortina", 10);
         new GameObject("LapTime").AddComponent<GUIText>();
-        var marker = Wire<CleanLapMarker>();
+        var marker = Host.Add<CleanLapMarker>();
         var lap = Race();
         Frame();
         marker.gameObject.SendMessage("OnCollisionEnter", new Collision());
@@ -60,7 +60,7 @@ public class RaceTests : SceneTest
         marker.gameObject.SendMessage("OnCollisionEnter", new Collision());
         Assert.Equal((false, Color.red), (timer.cleanlap, marker.cleanlapcolour.material.color));
         carselect.CarName = null;
-        Wire<carloader>();
+        Host.Add<carloader>();
         Frame();
         Assert.Equal(0, Tagged("Car"));
     }
@@ -71,7 +71,7 @@ public class RaceTests : SceneTest
         Selectgamemode.gamemode = "Enduro";
         PlayerPrefs.SetInt("24mincleanlapscortina", 1);
         Race();
-        var end = Wire<FinishLine>(finish);
+        var end = Host.Add<FinishLine>(finish);
         end.racelength = 50;
         Go();
         Lap(30);
@@ -89,7 +89,7 @@ public class RaceTests : SceneTest
         Selectgamemode.gamemode = "Enduro";
         PlayerPrefs.SetInt("24mincleanlapscortina", 1);
         Race();
-        var end = Wire<FinishLine>(finish);
+        var end = Host.Add<FinishLine>(finish);
         end.racelength = 50;
         Go();
         Lap(60);
@@ -103,7 +103,7 @@ public class RaceTests : SceneTest
     {
         Selectgamemode.gamemode = "2up";
         Race();
-        var twoUp = Wire<TwoUpFinish>(finish);
+        var twoUp = Host.Add<TwoUpFinish>(finish);
         Go();
         Lap(30);
         Assert.False(twoUp.finish.activeSelf);
@@ -118,8 +118,8 @@ public class RaceTests : SceneTest
     {
         Selectgamemode.gamemode = "2up";
         Race();
-        var twoUp = Wire<TwoUpFinish>(finish);
-        var reset = Wire<wheelreset>();
+        var twoUp = Host.Add<TwoUpFinish>(finish);
+        var reset = Host.Add<wheelreset>();
         Go();
         Cross(reset.gameObject);
         Frame();
@@ -136,11 +136,11 @@ public class RaceTests : SceneTest
         Race();
         Go();
         Lap(30);
-        Wire<Dodjaroo>();
+        Host.Add<Dodjaroo>();
         Frame();
         Assert.Equal((30f, 10f, 20f), (Dodjaroo.bestDodjarooTime, Dodjaroo.bestDodjarooCheckpointOne, Dodjaroo.bestDodjarooCheckpointTwo));
         carselect.CarName = "mini";
-        Wire<Dodjaroo>();
+        Host.Add<Dodjaroo>();
         Frame();
         Assert.Equal((600f, 600f, 600f), (Dodjaroo.bestDodjarooTime, Dodjaroo.bestDodjarooCheckpointOne, Dodjaroo.bestDodjarooCheckpointTwo));
     }
@@ -152,11 +152,11 @@ public class RaceTests : SceneTest
         var camera = new GameObject("camera");
         var follow = camera.AddComponent<CameraController>();
         follow.enabled = false;
-        var controls = Wire<changecamera>(camera);
+        var controls = Host.Add<changecamera>(camera);
         camera.transform.parent = controls.camstart;
         controls.cam2.position = new Vector3(0, 0, 9);
         controls.camstart.position = new Vector3(0, 0, 1);
-        Wire<timer>();
+        Host.Add<timer>();
         Frame();
         Tap(controls.cameratexture);
         Assert.Equal((2, controls.cam2.position), (controls.cameranumber, controls.cam1.position));
@@ -182,13 +182,13 @@ public class RaceTests : SceneTest
     public void EnduroAndTwoUpExitToCarSelect()
     {
         Selectgamemode.gamemode = "Enduro";
-        var controls = Wire<changecamera>();
+        var controls = Host.Add<changecamera>();
         Frame();
         Tap(controls.exit, TouchPhase.Ended);
         Assert.Equal("carselect", Scene);
         Selectgamemode.gamemode = "2up";
         var camera = new GameObject("camera");
-        Wire<ExtraButtons>(camera).pressexit();
+        Host.Add<ExtraButtons>(camera).pressexit();
         Assert.Equal("carselect", Scene);
     }
 
@@ -201,11 +201,11 @@ public class RaceTests : SceneTest
         var head = camera.AddComponent<VehiclePhysics.VPHeadMotion>();
         var follow = camera.AddComponent<CameraController>();
         follow.enabled = false;
-        var buttons = Wire<ExtraButtons>(camera);
+        var buttons = Host.Add<ExtraButtons>(camera);
         camera.transform.parent = buttons.camstart;
         buttons.cam2.position = new Vector3(0, 0, 9);
         buttons.camstart.position = new Vector3(0, 0, 1);
-        Wire<timer>();
+        Host.Add<timer>();
         Frame();
         var materials = new[] { buttons.headlights, buttons.dashboard, buttons.needles, buttons.brakelights };
         buttons.ChangeLights();
@@ -231,10 +231,10 @@ public class RaceTests : SceneTest
         Go();
         Lap(30);
         Lap(30);
-        Lap(30, Wire<wheelreset>().gameObject);
+        Lap(30, Host.Add<wheelreset>().gameObject);
         SceneManager.LoadScene("earnings");
         AudioListener.volume = 0;
-        var pay = Wire<earnings>();
+        var pay = Host.Add<earnings>();
         var texts = new[] { pay.showcleanlaps, pay.showmultiplier, pay.showcrownsearned, pay.showtotalcrowns };
         Frame();
         Assert.Equal(new[] { "2", "2", "4", "104" }, texts.Select(t => t.text));
@@ -250,7 +250,7 @@ public class RaceTests : SceneTest
         foreach (var (mode, earned) in new[] { ("Qualifier", 2), ("Dodjaroo", 6), ("Enduro", 4) })
         {
             Selectgamemode.gamemode = mode;
-            var pay = Wire<earnings>();
+            var pay = Host.Add<earnings>();
             Frame();
             Assert.Equal(earned, pay.crownsearned);
         }

@@ -1,5 +1,3 @@
-using System;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -12,7 +10,6 @@ using Xunit;
 /// </summary>
 public abstract class SceneTest
 {
-    static int buttons;
     protected readonly Collider car;
     protected GameObject finish, cp1, cp2;
 
@@ -31,30 +28,9 @@ public abstract class SceneTest
     protected static int Tagged(string tag) => GameObject.FindGameObjectsWithTag(tag).Length;
     protected static float Glow(Material material) => material.GetFloat("_Intensity");
 
-    /// <summary>
-    /// Adds T and gives each of its empty engine fields an object of its own (each GUITexture a
-    /// separate button); fields of script types are left for the test to wire.
-    /// </summary>
-    protected static T Wire<T>(GameObject on = null) where T : Component
-    {
-        var component = (on ?? new GameObject(typeof(T).Name)).AddComponent<T>();
-        foreach (var field in typeof(T).GetFields().Where(f => !f.IsStatic && f.GetValue(component) == null))
-        {
-            var type = field.FieldType;
-            var value = type == typeof(GameObject) ? new GameObject(field.Name)
-                : type == typeof(Transform) ? new GameObject(field.Name).transform
-                : type.IsSubclassOf(typeof(MonoBehaviour)) ? null
-                : type.IsSubclassOf(typeof(Component)) ? new GameObject(field.Name).AddComponent(type)
-                : type.IsSubclassOf(typeof(UnityEngine.Object)) ? Activator.CreateInstance(type) : null;
-            if (value is GUITexture button) button.pixelInset = new Rect(++buttons * 20, 0, 10, 10);
-            field.SetValue(component, value);
-        }
-        return component;
-    }
-
     protected static void Tap(GUITexture button, TouchPhase phase = TouchPhase.Began)
     {
-        Host.Touch(phase, new Vector2(button.pixelInset.x + 5, 5));
+        Host.Touch(button, phase);
         Frame();
     }
 
@@ -63,9 +39,9 @@ public abstract class SceneTest
     /// <summary>The finish line with its timer and the two checkpoints; Go starts the race.</summary>
     protected timer Race()
     {
-        cp1 = Wire<checkpointOne>().gameObject;
-        cp2 = Wire<checkpointTwo>().gameObject;
-        var lap = Wire<timer>();
+        cp1 = Host.Add<checkpointOne>().gameObject;
+        cp2 = Host.Add<checkpointTwo>().gameObject;
+        var lap = Host.Add<timer>();
         finish = lap.gameObject;
         return lap;
     }

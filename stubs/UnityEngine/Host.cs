@@ -23,8 +23,34 @@ namespace UnityEngine
             public float at;
         }
 
-        public static void Touch(TouchPhase phase, Vector2 position) => Input.touches.Add(new Touch { phase = phase, position = position });
+        static int buttons;
+
+        /// <summary>A touch of the next frame in the middle of the button.</summary>
+        public static void Touch(GUITexture button, TouchPhase phase = TouchPhase.Began) =>
+            Input.touches.Add(new Touch { phase = phase, position = new Vector2(button.pixelInset.x + button.pixelInset.width / 2, button.pixelInset.y + button.pixelInset.height / 2) });
         public static void Key(KeyCode key) => Input.keys.Add(key);
+
+        /// <summary>
+        /// Adds T to a new object, or to the given one, and gives each of its empty engine fields an
+        /// object of its own, as a scene file would; each GUITexture is a button with an area of its
+        /// own. Fields of script types are left for the caller to wire.
+        /// </summary>
+        public static T Add<T>(GameObject on = null) where T : Component
+        {
+            var component = (on ?? new GameObject(typeof(T).Name)).AddComponent<T>();
+            foreach (var field in typeof(T).GetFields().Where(f => !f.IsStatic && f.GetValue(component) == null))
+            {
+                var type = field.FieldType;
+                var value = type == typeof(GameObject) ? new GameObject(field.Name)
+                    : type == typeof(Transform) ? new GameObject(field.Name).transform
+                    : type.IsSubclassOf(typeof(MonoBehaviour)) ? null
+                    : type.IsSubclassOf(typeof(Component)) ? new GameObject(field.Name).AddComponent(type)
+                    : type.IsSubclassOf(typeof(Object)) ? Activator.CreateInstance(type) : null;
+                if (value is GUITexture button) button.pixelInset = new Rect(++buttons * 20, 0, 10, 10);
+                field.SetValue(component, value);
+            }
+            return component;
+        }
 
         /// <summary>Empties the scene and the input, and sets the clock back to zero.</summary>
         public static void Reset()
