@@ -65,8 +65,8 @@ public class RaceTests : SceneTest
         Assert.Equal(0, Tagged("Car"));
     }
 
-    [Fact]
-    public void EnduroFinishSavesBetterCleanLapsAndGoesToEarnings()
+    /// <summary>An Enduro race of 50 s with one clean lap stored, started.</summary>
+    FinishLine Enduro()
     {
         Selectgamemode.gamemode = "Enduro";
         PlayerPrefs.SetInt("24mincleanlapscortina", 1);
@@ -74,6 +74,13 @@ public class RaceTests : SceneTest
         var end = Host.Add<FinishLine>(finish);
         end.racelength = 50;
         Go();
+        return end;
+    }
+
+    [Fact]
+    public void EnduroFinishSavesBetterCleanLapsAndGoesToEarnings()
+    {
+        var end = Enduro();
         Lap(30);
         Assert.False(end.lastlap.activeSelf || end.finish.activeSelf);
         Lap(30);
@@ -86,12 +93,7 @@ public class RaceTests : SceneTest
     [Fact]
     public void EnduroTieKeepsTheRecordAndTheLastLapSignEnds()
     {
-        Selectgamemode.gamemode = "Enduro";
-        PlayerPrefs.SetInt("24mincleanlapscortina", 1);
-        Race();
-        var end = Host.Add<FinishLine>(finish);
-        end.racelength = 50;
-        Go();
+        var end = Enduro();
         Lap(60);
         Assert.Equal((true, false), (end.finish.activeSelf, PlayerPrefs.HasKey("24mintotallapscortina")));
         Frame(1400);

@@ -1,6 +1,6 @@
 // Host side of the Unity stand-in, for the example and the tests: runs a frame as the engine's
 // player loop does (Awake, Start, FixedUpdate, Update, coroutines, LateUpdate, OnGUI), feeds the
-// frame's input and switches the scene that was asked for.
+// frame's input, builds a scene's objects and switches the scene that was asked for.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,6 +14,7 @@ namespace UnityEngine
     {
         internal const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         internal static bool inFrame;
+        static int buttons;
         static readonly List<Routine> routines = new List<Routine>();
 
         class Routine
@@ -23,11 +24,13 @@ namespace UnityEngine
             public float at;
         }
 
-        static int buttons;
-
         /// <summary>A touch of the next frame in the middle of the button.</summary>
-        public static void Touch(GUITexture button, TouchPhase phase = TouchPhase.Began) =>
-            Input.touches.Add(new Touch { phase = phase, position = new Vector2(button.pixelInset.x + button.pixelInset.width / 2, button.pixelInset.y + button.pixelInset.height / 2) });
+        public static void Touch(GUITexture button, TouchPhase phase = TouchPhase.Began)
+        {
+            var area = button.pixelInset;
+            Input.touches.Add(new Touch { phase = phase, position = new Vector2(area.x + area.width / 2, area.y + area.height / 2) });
+        }
+
         public static void Key(KeyCode key) => Input.keys.Add(key);
 
         /// <summary>
