@@ -189,8 +189,7 @@ public class RaceTests : SceneTest
         Tap(controls.exit, TouchPhase.Ended);
         Assert.Equal("carselect", Scene);
         Selectgamemode.gamemode = "2up";
-        var camera = new GameObject("camera");
-        Host.Add<ExtraButtons>(camera).pressexit();
+        Host.Add<ExtraButtons>().pressexit();
         Assert.Equal("carselect", Scene);
     }
 
