@@ -12,7 +12,6 @@ namespace UnityEngine
 {
     public static class Host
     {
-        internal const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         internal static bool inFrame;
         static int buttons;
         static readonly List<Routine> routines = new List<Routine>();
@@ -124,7 +123,11 @@ namespace UnityEngine
             foreach (var b in behaviours.Where(b => b.started && Live(b))) Call(b, message);
         }
 
-        static void Call(MonoBehaviour b, string message) =>
-            b.GetType().GetMethod(message, Flags, Type.EmptyTypes)?.Invoke(b, BindingFlags.DoNotWrapExceptions, null, null, null);
+        /// <summary>Calls the named method, private ones too, with the value if it takes one.</summary>
+        internal static void Call(MonoBehaviour b, string message, object value = null)
+        {
+            var method = b.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            method?.Invoke(b, BindingFlags.DoNotWrapExceptions, null, method.GetParameters().Length == 0 ? null : new[] { value }, null);
+        }
     }
 }

@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
@@ -67,11 +66,7 @@ namespace UnityEngine
         /// <summary>Calls the named method, private ones too, on each behaviour of this object.</summary>
         public void SendMessage(string methodName, object value = null)
         {
-            foreach (var behaviour in components.OfType<MonoBehaviour>().ToList())
-            {
-                var method = behaviour.GetType().GetMethod(methodName, Host.Flags);
-                method?.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, method.GetParameters().Length == 0 ? null : new[] { value }, null);
-            }
+            foreach (var behaviour in components.OfType<MonoBehaviour>().ToList()) Host.Call(behaviour, methodName, value);
         }
 
         public static GameObject Find(string name) => Active().FirstOrDefault(g => g.name == name);
