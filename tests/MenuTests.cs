@@ -126,8 +126,12 @@ public class MenuTests : SceneTest
     [Fact]
     public void CarSelectStopsAtTheEndsAndLeaves()
     {
-        PlayerPrefs.SetInt("carselectnumber", 18);
         var select = Host.Add<carselect>();
+        Frame();
+        Tap(select.leftbutton);
+        Assert.Equal(("cortina", 0), (carselect.CarName, carselect.crownsneeded));
+        PlayerPrefs.SetInt("carselectnumber", 18);
+        select = Host.Add<carselect>();
         var exit = Host.Add<exitcarselect>();
         Frame();
         Tap(select.rightbutton);

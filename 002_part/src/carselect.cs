@@ -130,7 +130,7 @@ public class carselect : MonoBehaviour {
 			
 			
 		
-			carselectnumber = PlayerPrefs.GetInt("carselectnumber");
+			carselectnumber = PlayerPrefs.GetInt("carselectnumber", 1);
 			crowns = PlayerPrefs.GetInt("crowns");
 			
 			
