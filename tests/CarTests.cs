@@ -149,7 +149,7 @@ public class CarTests : SceneTest
         Frame();
         Assert.Equal((null, Vector3.zero, 0f, null, true), (display.parent, display.position, display.eulerAngles.y, camera.transform.parent, body.IsSleeping()));
         var max = new GameObject("max");
-        max.AddComponent<LoadMAx>();
+        max.AddComponent<LoadMax>();
         max.SendMessage("OnCollisionEnter", new Collision { gameObject = body.gameObject });
         Assert.Equal("", Scene);
         body.tag = "Car";

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 [System.Serializable]
-public class LoadMAx : MonoBehaviour 
+public class LoadMax : MonoBehaviour 
 {
      public virtual void  OnCollisionEnter  ( Collision col ) 
      {

@@ -9,7 +9,7 @@ public class carselectGarage : MonoBehaviour {
 	
 	
 	public GameObject loading;
-	public static string carselect;
+	public static string CarName;
 	public static int carselectnumber;
 	public static int crownsneeded;
 	public static int crowns;
@@ -83,7 +83,7 @@ public class carselectGarage : MonoBehaviour {
 		loading.SetActive(true);
 		SceneManager.LoadScene("carselect");
 		PlayerPrefs.SetInt("carselectnumber", carselectnumber);
-		PlayerPrefs.SetString("carselect", carselect);
+		PlayerPrefs.SetString("carselect", CarName);
 		PlayerPrefs.Save();
 		
 		
@@ -148,103 +148,103 @@ public class carselectGarage : MonoBehaviour {
 		
 		
 		if (carselectnumber == 0) {
-			carselect = "interceptor";
+			CarName = "interceptor";
 			crownsneeded = 50;
 		}
 		
 		if (carselectnumber == 1) {
-			carselect = "cortina";
+			CarName = "cortina";
 			crownsneeded =0;
 		}
 		
 		
 		if (carselectnumber == 2) {
-			carselect = "mini";
+			CarName = "mini";
 			crownsneeded = 10;
 		}
 		
 		if (carselectnumber == 3) {
-			carselect = "fordxd";
+			CarName = "fordxd";
 			crownsneeded = 20;
 		}
 		
 		if (carselectnumber == 4) {
-			carselect = "holdenvh";
+			CarName = "holdenvh";
 			crownsneeded = 30;
 		}
 		
 		if (carselectnumber == 5) {
-			carselect = "fordxe";
+			CarName = "fordxe";
 			crownsneeded = 40;
 		}
 		
 		if (carselectnumber == 6) {
-			carselect = "fordea";
+			CarName = "fordea";
 			crownsneeded = 50;
 		}
 		
 		if (carselectnumber == 7) {
-			carselect = "holdenvn";
+			CarName = "holdenvn";
 			crownsneeded = 60;
 		}
 		
 		if (carselectnumber == 8) {
-			carselect = "fordxy";
+			CarName = "fordxy";
 			crownsneeded = 160;
 		}
 		
 		
 		
 		if (carselectnumber == 9) {
-			carselect = "holdenhq";
+			CarName = "holdenhq";
 			crownsneeded = 170;
 		}
 		
 		
 		if (carselectnumber == 10) {
-			carselect = "fordxdsupercar";
+			CarName = "fordxdsupercar";
 			crownsneeded = 70;
 		}
 		
 		if (carselectnumber == 11) {
-			carselect = "holdenvhsupercar";
+			CarName = "holdenvhsupercar";
 			crownsneeded = 80;
 		}
 		if (carselectnumber == 12) {
-			carselect = "fordxesupercar";
+			CarName = "fordxesupercar";
 			crownsneeded = 90;
 		}
 		if (carselectnumber == 13) {
-			carselect = "holdenvnsupercar";
+			CarName = "holdenvnsupercar";
 			crownsneeded = 100;
 		}
 		
 		
 		
 		if (carselectnumber == 14) {
-			carselect = "fordebsupercar";
+			CarName = "fordebsupercar";
 			crownsneeded = 110;
 		}
 		
 		
 		if (carselectnumber == 15) {
-			carselect = "holdenve";
+			CarName = "holdenve";
 			crownsneeded = 120;
 		}
 		
 		if (carselectnumber == 16) {
-			carselect = "fordfg";
+			CarName = "fordfg";
 			crownsneeded = 130;
 		}
 		
 		if (carselectnumber == 17) {
-			carselect = "holdenvf";
+			CarName = "holdenvf";
 			crownsneeded = 140;
 		}
 		
 		
 		if (carselectnumber == 18) {
-			carselect = "fordfgx";
+			CarName = "fordfgx";
 			crownsneeded = 150;
 		}
 		
@@ -256,7 +256,7 @@ public class carselectGarage : MonoBehaviour {
 		
 		float beginZ = loadspot.transform.position.z;
 		
-		Object.Instantiate(Resources.Load(carselect + "garage"), new Vector3 (beginX, beginY, beginZ), loadspot.rotation);
+		Object.Instantiate(Resources.Load(CarName + "garage"), new Vector3 (beginX, beginY, beginZ), loadspot.rotation);
 	}
 	
 	public void DestroyLoadedCars () {

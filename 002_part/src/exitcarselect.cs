@@ -17,8 +17,8 @@ using UnityEngine;
 		/// </summary>
 		public virtual void  Update ()
 		{
-			var touchesArray = Input.touchCount;
-			for (var i = 0; i < touchesArray; i++) {
+			var finger_count = Input.touchCount;
+			for (var i = 0; i < finger_count; i++) {
 				var touch = Input.GetTouch (i);
 				if (touch.phase == TouchPhase.Ended && exit.HitTest (touch.position)) {
 					loading.SetActive (true);

@@ -28,8 +28,8 @@ using UnityEngine;
 		/// </summary>
 		public virtual void  Update ()
 		{
-			var touchesArray = Input.touchCount;
-			for (var i = 0; i < touchesArray; i++) {
+			var finger_count = Input.touchCount;
+			for (var i = 0; i < finger_count; i++) {
 				var touch = Input.GetTouch (i);
 				if (touch.phase == TouchPhase.Began && headlighttexture.HitTest (touch.position) && GetComponent<Light> ().intensity == 0) {
 					GetComponent<Light> ().intensity = 2;

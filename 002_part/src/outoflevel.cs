@@ -7,7 +7,7 @@ using UnityEngine;
 		/// <summary>
 		/// Only writes a log entry when something enters the trigger.
 		/// </summary>
-		public virtual void  OnTriggerEnter (Collider hsv2)
+		public virtual void  OnTriggerEnter (Collider other)
 		{
 			Debug.Log ("poo");
 		}
