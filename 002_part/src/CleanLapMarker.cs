@@ -19,8 +19,7 @@ using UnityEngine;
 		/// </summary>
 		public virtual void  OnCollisionEnter (Collision CarCollider)
 		{
-			var hit = true;
-			if (timer.startTimer == hit) {
+			if (timer.startTimer) {
 				timer.cleanlap = false;
 				cleanlapcolour.GetComponent<GUIText> ().material.color = Color.red;
 			}
@@ -28,8 +27,7 @@ using UnityEngine;
 		
 		public virtual void  OnTriggerEnter (Collider frontwheelreset)
 		{
-			var hit = true;
-			if (timer.startTimer == hit) {
+			if (timer.startTimer) {
 				timer.cleanlap = false;
 				cleanlapcolour.GetComponent<GUIText> ().material.color = Color.red;
 			}

@@ -37,7 +37,6 @@ public class GameSettings : MonoBehaviour {
 	/// </summary>
 	void  Awake (){
 		
-		bool lostplayerprefskey = true;
 
 		loadingscreen.SetActive(false);
 		screenwidth = Screen.width;
@@ -55,11 +54,11 @@ public class GameSettings : MonoBehaviour {
 		
 		
 		// Applies quality and resolution only when the key already exists.
-		if (PlayerPrefs.HasKey("qualitylevel") == lostplayerprefskey) {
+		if (PlayerPrefs.HasKey("qualitylevel")) {
 			QualitySettings.SetQualityLevel(PlayerPrefs.GetInt("qualitylevel"), true);
 		}
 		
-		if (PlayerPrefs.HasKey("definitionlevel") == lostplayerprefskey) {
+		if (PlayerPrefs.HasKey("definitionlevel")) {
 			Changeresolution();
 		}
 		

@@ -64,10 +64,9 @@ public class Selectgamemode : MonoBehaviour
     }
     public virtual void LoadExit()
     {
-	bool myBool =true;
 	// Exit first backs out of the track choice to the mode buttons. Only when no mode is chosen
 	// does it go to the title screen.
-	if (ModeSelected == myBool)
+	if (ModeSelected)
 		{
 	        Qualifier.SetActive(true);
 			Enduro.SetActive(true);

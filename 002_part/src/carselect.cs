@@ -118,7 +118,6 @@ public class carselect : MonoBehaviour {
 		
 		
 		
-			bool lostplayerprefskey = true;
 			AudioListener.volume = 1;
 			
 			
@@ -151,7 +150,7 @@ public class carselect : MonoBehaviour {
 			if (!PlayerPrefs.HasKey("carsunlocked")) {
 				PlayerPrefs.SetInt("carsunlocked", 1);	
 			}
-			else if (PlayerPrefs.HasKey("carsunlocked") == lostplayerprefskey) {
+			else if (PlayerPrefs.HasKey("carsunlocked")) {
 				
 			}
 			

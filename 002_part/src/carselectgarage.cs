@@ -97,7 +97,6 @@ public class carselectGarage : MonoBehaviour {
 		
 		
 		
-		bool lostplayerprefskey = true;
 		
 
 		
@@ -126,7 +125,7 @@ public class carselectGarage : MonoBehaviour {
 		if (!PlayerPrefs.HasKey("carsunlocked")) {
 			PlayerPrefs.SetInt("carsunlocked", 1);	
 		}
-		else if (PlayerPrefs.HasKey("carsunlocked") == lostplayerprefskey) {
+		else if (PlayerPrefs.HasKey("carsunlocked")) {
 			
 		}
 		

@@ -36,7 +36,6 @@ public class changecamera : MonoBehaviour {
 	
 	void  Update (){
 		
-		bool startdex = true;
 		
 		var finger_count = Input.touchCount;
 		
@@ -62,12 +61,12 @@ public class changecamera : MonoBehaviour {
 			
 			// Both checks start the race while the start camera is active, so one tap can start
 			// two StartRace coroutines. Running twice only sets the same states again.
-			if (touch.phase == TouchPhase.Began && accelbutton.HitTest(touch.position) && startcamera.activeSelf == startdex) {
+			if (touch.phase == TouchPhase.Began && accelbutton.HitTest(touch.position) && startcamera.activeSelf) {
 				start = "yes";
 				
 			}
 			
-			if (touch.phase == TouchPhase.Began && accelbutton.HitTest(touch.position) && startcamera.activeSelf == startdex) {
+			if (touch.phase == TouchPhase.Began && accelbutton.HitTest(touch.position) && startcamera.activeSelf) {
 				
 				
 				StartCoroutine(StartRace());

@@ -15,9 +15,8 @@ public class checkpointOne : MonoBehaviour {
 	
 	
 	void OnTriggerEnter(Collider frontwheelreset){
-		bool startarace = true;
 		// The split time is taken only while the lap timer runs.
-		if (timer.startTimer == startarace) {
+		if (timer.startTimer) {
 			checkpoint1 = true;
 			checkpoint1time = timer.lapTime;
 		}

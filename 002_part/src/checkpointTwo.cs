@@ -15,9 +15,8 @@ public class checkpointTwo : MonoBehaviour {
 	
 	
 	void OnTriggerEnter(Collider frontwheelreset){
-		bool startarace = true;
 		// The split time is taken only while the lap timer runs.
-		if (timer.startTimer == startarace) {
+		if (timer.startTimer) {
 			checkpoint2 = true;
 			checkpoint2time = timer.lapTime;
 			

@@ -44,7 +44,6 @@ public class Options : MonoBehaviour
  
 	public virtual void  Awake () 
 	{ 
-	   bool myBool = true; 
 		Resolutiondisplay = (Image)Definitionselect.GetComponent(typeof(Image));
 		Qualitydisplay = (Image)Qualityselect.GetComponent(typeof(Image));
 		Shadowdisplay = (Image)Shadowselect.GetComponent(typeof(Image));
@@ -54,7 +53,7 @@ public class Options : MonoBehaviour
 		Shadowstate=PlayerPrefs.GetInt ("Shadowstate");
 		// daylightsavings has no HasKey check, so a missing key reads as 0, which is shown as off.
 		daylightsavings=PlayerPrefs.GetInt ("daylightsavings");
-		if (PlayerPrefs.HasKey ("definitionlevel") == myBool)
+		if (PlayerPrefs.HasKey ("definitionlevel"))
 		{
 			definitionlevel = PlayerPrefs.GetInt ("definitionlevel");
 		} 
@@ -65,7 +64,7 @@ public class Options : MonoBehaviour
 		 	definitionlevel = 0;
 		}
 		// Without a saved key, shadows and FXAA default to 1, which Update shows as off.
-		if (PlayerPrefs.HasKey ("Shadowstate") == myBool)
+		if (PlayerPrefs.HasKey ("Shadowstate"))
 		{
 			Shadowstate = PlayerPrefs.GetInt ("Shadowstate");
 		}
@@ -73,7 +72,7 @@ public class Options : MonoBehaviour
 		{
 			Shadowstate = 1;
 		}
-		if (PlayerPrefs.HasKey ("FXAAstate") == myBool)
+		if (PlayerPrefs.HasKey ("FXAAstate"))
 		{
 			FXAAstate = PlayerPrefs.GetInt("FXAAstate");
 		}

@@ -59,9 +59,8 @@ using UnityEngine.SceneManagement;
 		
 		public virtual void  Update ()
 		{
-			var hit = true;
 			// totaltime builds up across laps. lapTime is zeroed at each counted crossing.
-			if (timer.startTimer == hit) {
+			if (timer.startTimer) {
 				timer.lapTime += Time.deltaTime;
 				timer.totaltime += Time.deltaTime;
 			}
@@ -79,33 +78,28 @@ using UnityEngine.SceneManagement;
 		/// </summary>
 		public virtual void  OnTriggerEnter (Collider frontwheelreset)
 		{
-			var hit = true;
 			if (!timer.startTimer) {
 				timer.startTimer = true;
 				checkpointThreeColour.texture = green3;
 				StartCoroutine (resetlights ());
-			} else if ((timer.startTimer == hit) && (checkpointOne.checkpoint1 == hit) && (checkpointTwo.checkpoint2 == hit) && (timer.cleanlap == hit)) {
+			} else if (timer.startTimer && checkpointOne.checkpoint1 && checkpointTwo.checkpoint2 && timer.cleanlap) {
 					besttime ();
 					checkpointOne.checkpoint1 = false;
 					checkpointTwo.checkpoint2 = false;
 					lapTime = 0;
 					StartCoroutine (resetlights ());
 					timer.cleanlap = true;
-					GUIText component = cleanlapcolour.GetComponent<GUIText> ();
-					Color color = Color.white;
-					component.material.color = color;
+					cleanlapcolour.GetComponent<GUIText> ().material.color = Color.white;
 					timer.totalcleanlaps++;
 					timer.totallaps++;
-			} else if ((timer.startTimer == hit) && (checkpointOne.checkpoint1 == hit) && (checkpointTwo.checkpoint2 == hit) && (timer.cleanlap == false)) {
+			} else if (timer.startTimer && checkpointOne.checkpoint1 && checkpointTwo.checkpoint2 && (timer.cleanlap == false)) {
 				checkpointThreeColour.texture = red3;
 				checkpointOne.checkpoint1 = false;
 				checkpointTwo.checkpoint2 = false;
 				lapTime = 0;
 				StartCoroutine (resetlights ());
 				timer.cleanlap = true;
-				GUIText component = cleanlapcolour.GetComponent<GUIText> ();
-				Color color = Color.white;
-				component.material.color = color;
+				cleanlapcolour.GetComponent<GUIText> ().material.color = Color.white;
 				timer.totallaps++;
 			}
 		}

@@ -10,8 +10,7 @@ using UnityEngine;
 		/// </summary>
 		public virtual void  OnTriggerEnter (Collider frontwheelreset)
 		{
-			var hit = true;
-			if (timer.startTimer == hit) {
+			if (timer.startTimer) {
 				timer.cleanlap = false;
 				cleanlapcolour.GetComponent<GUIText> ().material.color = Color.red;
 			}
