@@ -18,6 +18,6 @@ public class DisplaySector1 : MonoBehaviour
         int seconds = (int)num % 60;
         int fraction = (int)(num * 1000) % 1000;
         sector1Time = string.Format("{0:0}:{1:00}:{2:000}", minutes, seconds, fraction);
-        ((GUIText)GetComponent(typeof(GUIText))).text = sector1Time;
+        GetComponent<GUIText>().text = sector1Time;
     }
 }

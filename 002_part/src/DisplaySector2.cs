@@ -17,6 +17,6 @@ public class DisplaySector2 : MonoBehaviour
         int seconds = (int)num % 60;
         int fraction = (int)(num * 1000) % 1000;
         sector2Time = string.Format("{0:0}:{1:00}:{2:000}", minutes, seconds, fraction);
-        ((GUIText)GetComponent(typeof(GUIText))).text = sector2Time;
+        GetComponent<GUIText>().text = sector2Time;
     }
 }

@@ -16,6 +16,6 @@ public class Displaybest2up : MonoBehaviour
         int seconds = (int)num % 60;
         int fraction = (int)(num * 1000) % 1000;
         best2uptime = string.Format("{0:0}:{1:00}:{2:000}", minutes, seconds, fraction);
-        ((GUIText)GetComponent(typeof(GUIText))).text = best2uptime;
+        GetComponent<GUIText>().text = best2uptime;
     }
 }

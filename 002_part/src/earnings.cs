@@ -30,10 +30,10 @@ using UnityEngine.UI;
 			calculatecrowns ();
 			savecrowns ();
 			changenumbers ();
-			showcleanlaps = (Text)GetComponent (typeof(Text));
-			showmultiplier = (Text)GetComponent (typeof(Text));
-			showcrownsearned = (Text)GetComponent (typeof(Text));
-			showtotalcrowns = (Text)GetComponent (typeof(Text));
+			showcleanlaps = GetComponent<Text> ();
+			showmultiplier = GetComponent<Text> ();
+			showcrownsearned = GetComponent<Text> ();
+			showtotalcrowns = GetComponent<Text> ();
 		}
 		
 		/// <summary>

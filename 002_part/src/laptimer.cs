@@ -24,6 +24,6 @@ public class Laptimer : MonoBehaviour
         int fraction = (int)(lapTime*1000) % 1000;
         textTime = string.Format ("{0:0}:{1:00}:{2:000}", minutes, seconds, fraction);
         
-        ((GUIText)GetComponent(typeof(GUIText))).text = textTime;
+        GetComponent<GUIText>().text = textTime;
     }
 }

@@ -44,11 +44,11 @@ public class Options : MonoBehaviour
  
 	public virtual void  Awake () 
 	{ 
-		Resolutiondisplay = (Image)Definitionselect.GetComponent(typeof(Image));
-		Qualitydisplay = (Image)Qualityselect.GetComponent(typeof(Image));
-		Shadowdisplay = (Image)Shadowselect.GetComponent(typeof(Image));
-		FXAAdisplay = (Image)FXAAselect.GetComponent(typeof(Image));
-		daylightsavingsdisplay = (Image)daylightsavingsselect.GetComponent(typeof(Image));
+		Resolutiondisplay = Definitionselect.GetComponent<Image>();
+		Qualitydisplay = Qualityselect.GetComponent<Image>();
+		Shadowdisplay = Shadowselect.GetComponent<Image>();
+		FXAAdisplay = FXAAselect.GetComponent<Image>();
+		daylightsavingsdisplay = daylightsavingsselect.GetComponent<Image>();
 		loadingscreen.SetActive(false); 
 		Shadowstate=PlayerPrefs.GetInt ("Shadowstate");
 		// daylightsavings has no HasKey check, so a missing key reads as 0, which is shown as off.
